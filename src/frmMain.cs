@@ -334,7 +334,7 @@ namespace sEpendyseis
 
         private void GoToMainPanel(ependyseis m_pre)
         {
-            string turl = "https://www.ependyseis.gr/mis/";
+            string turl = m_pre.mUrl;
 
             mlog("Procedure Started");
 
@@ -361,7 +361,7 @@ namespace sEpendyseis
         /// </summary>
         private void GoToAddNew(ependyseis m_pre)
         {
-            string turl = "https://www.ependyseis.gr/mis/SAMIS/Common/Controls/SubmissionCallInfo/samis_submission.list?callid=208";
+            string turl = m_pre.mUrl + "SAMIS/Common/Controls/SubmissionCallInfo/samis_submission.list?callid=208";
 
             mlog("Procedure Started");
 

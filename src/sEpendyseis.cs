@@ -311,6 +311,8 @@ namespace sEpendyseis {
 
 		private string mPasswordField;
 
+		private string mUrlField;
+
 		private ependyseisStep02 step02Field;
 
 		private ependyseisStep03 step03Field;
@@ -356,6 +358,15 @@ namespace sEpendyseis {
 			}
 			set {
 				this.mPasswordField = value;
+			}
+		}
+
+		public string mUrl {
+			get {
+				return this.mUrlField;
+			}
+			set {
+				this.mUrlField = value;
 			}
 		}
 
