@@ -28,6 +28,7 @@ namespace sEpendyseis.Tests
                 var m_pre = (ependyseis)typeof(frmMain).GetMethod("LoadSettings", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
                 Assert.Equal("chrome", m_pre.mBrowser);
                 Assert.Equal(500, m_pre.mSpeed);
+                Assert.Equal("http://127.0.0.1:8765/mis/", m_pre.mUrl);
                 Assert.Equal("099999999", m_pre.Step02.itm02.P_TaxCode);
                 Assert.NotNull(m_pre.Step02.itm02g);
                 Assert.Equal(new[] { "62.02", "63.11" }, Array.ConvertAll(m_pre.Step02.itm02c.kad_loipon_drast, k => k.erot02c_3_KadEnumID));
