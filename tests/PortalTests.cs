@@ -7,6 +7,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml.Linq;
+using System.Xml.XPath;
 using OpenQA.Selenium;
 using Xunit;
 
@@ -154,21 +155,27 @@ namespace sEpendyseis.Tests
             Assert.Single(result.Rows);
         }
 
-        // Where a tab holds at most one row, a second run edits that row instead of adding another.
+        // Where a tab holds at most one row, a second run edits that row instead of adding another; the
+        // other activities are added again.
         [Fact]
         public void SecondRunEditsTheRowsItAdded()
         {
             using (var portal = new Portal.Server(Port))
             {
-                var sample = Sample("Step04");
-                Fill(sample, portal);
-                sample.Element("Step04").Element("itm04b").Element("erot04b_2_CI_Address").Value = "Αγίας Σοφίας 3";
-                sample.Element("Step04").Element("itm04c").Element("erot04c_1_Comments1").Value = "Νέα περιγραφή";
-                var result = Fill(sample, portal);
-                AssertRow(result, "1/4/2/0 #0", sample.Element("Step04").Element("itm04"));
-                AssertRow(result, "1/4/3/0 #0", sample.Element("Step04").Element("itm04b"));
-                AssertRow(result, "1/4/4/0 #0", sample.Element("Step04").Element("itm04c"));
-                Assert.Equal(3, result.Rows.Count);
+                var sample = Sample("Step02", "Step04");
+                var first = Fill(sample, portal);
+                var changed = new[] { "Step02/itm02b/erot02b_2_CI_Address", "Step02/itm02c/erot02c_2_StartDate", "Step02/itm02e/erot02e_1_CI_LastName", "Step04/itm04b/erot04b_2_CI_Address", "Step04/itm04c/erot04c_1_Comments1" };
+                foreach (var path in changed)
+                {
+                    sample.XPathSelectElement(path).Value += " (2)";
+                }
+                var second = Fill(sample, portal);
+                AssertRow(second, "1/2/3/0 #0", sample.Element("Step02").Element("itm02b"));
+                AssertRow(second, "1/2/4/0 #0", sample.Element("Step02").Element("itm02c"));
+                AssertRow(second, "1/2/6/0 #0", sample.Element("Step02").Element("itm02e"));
+                AssertRow(second, "1/4/3/0 #0", sample.Element("Step04").Element("itm04b"));
+                AssertRow(second, "1/4/4/0 #0", sample.Element("Step04").Element("itm04c"));
+                Assert.Equal(new[] { "1/2/4/1 #2", "1/2/4/1 #3" }, second.Rows.Keys.Except(first.Rows.Keys));
             }
         }
     }
