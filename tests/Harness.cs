@@ -17,6 +17,12 @@ namespace sEpendyseis.Tests
 
     static class Harness
     {
+        // The day's log file that mlog writes beside the exe.
+        public static string LogFile
+        {
+            get { return Path.Combine(Application.StartupPath, "Log_" + DateTime.Now.ToString("yy.MM.dd") + ".txt"); }
+        }
+
         // Presses Start as the button does, with sample.xml beside the exe holding sample (null: no
         // file), then puts the shipped file back. A timer closes each message box and records its caption.
         public static Outcome PressStart(string sample)

@@ -38,7 +38,7 @@ namespace sEpendyseis.Tests
             return sample;
         }
 
-        static Result Fill(XElement sample, Portal.Server portal)
+        static Result Fill(XElement sample)
         {
             var outcome = Harness.PressStart(sample.ToString());
             var driver = (IWebDriver)outcome.Driver;
@@ -64,9 +64,9 @@ namespace sEpendyseis.Tests
 
         static Result Fill(params string[] steps)
         {
-            using (var portal = new Portal.Server(Port))
+            using (new Portal.Server(Port))
             {
-                return Fill(Sample(steps), portal);
+                return Fill(Sample(steps));
             }
         }
 
@@ -86,7 +86,7 @@ namespace sEpendyseis.Tests
             Assert.Contains("ΑΠΟΔΟΧΗ ΟΡΩΝ ΚΑΙ ΠΡΟΫΠΟΘΕΣΕΩΝ", result.Menu);
             Assert.Empty(result.Rows);
             Assert.Contains("Logged In!", result.Log);
-            Assert.Contains("Logged In!", File.ReadAllText(Path.Combine(Application.StartupPath, "Log_" + DateTime.Now.ToString("yy.MM.dd") + ".txt")));
+            Assert.Contains("Logged In!", File.ReadAllText(Harness.LogFile));
         }
 
         [Fact]
@@ -160,16 +160,16 @@ namespace sEpendyseis.Tests
         [Fact]
         public void SecondRunEditsTheRowsItAdded()
         {
-            using (var portal = new Portal.Server(Port))
+            using (new Portal.Server(Port))
             {
                 var sample = Sample("Step02", "Step04");
-                var first = Fill(sample, portal);
+                var first = Fill(sample);
                 var changed = new[] { "Step02/itm02b/erot02b_2_CI_Address", "Step02/itm02c/erot02c_2_StartDate", "Step02/itm02e/erot02e_1_CI_LastName", "Step04/itm04b/erot04b_2_CI_Address", "Step04/itm04c/erot04c_1_Comments1" };
                 foreach (var path in changed)
                 {
                     sample.XPathSelectElement(path).Value += " (2)";
                 }
-                var second = Fill(sample, portal);
+                var second = Fill(sample);
                 AssertRow(second, "1/2/3/0 #0", sample.Element("Step02").Element("itm02b"));
                 AssertRow(second, "1/2/4/0 #0", sample.Element("Step02").Element("itm02c"));
                 AssertRow(second, "1/2/6/0 #0", sample.Element("Step02").Element("itm02e"));

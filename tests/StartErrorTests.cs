@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Windows.Forms;
 using Xunit;
 
 namespace sEpendyseis.Tests
@@ -10,13 +9,11 @@ namespace sEpendyseis.Tests
         [Fact]
         public void MissingOrMalformedSampleEndsInMessageAndNoBrowser()
         {
-            var log = Path.Combine(Application.StartupPath, "Log_" + DateTime.Now.ToString("yy.MM.dd") + ".txt");
-
             var missing = Harness.PressStart(null);
             Assert.IsType<FileNotFoundException>(missing.Error);
             Assert.Equal(new[] { "Προσοχή!" }, missing.Boxes);
             Assert.Contains("Δεν βρέθηκε το αρχείο sample.xml! H εφαρμογή θα τερματιστεί!", missing.Log);
-            Assert.Contains("Δεν βρέθηκε το αρχείο sample.xml!", File.ReadAllText(log));
+            Assert.Contains("Δεν βρέθηκε το αρχείο sample.xml!", File.ReadAllText(Harness.LogFile));
             Assert.Null(missing.Driver);
 
             var malformed = Harness.PressStart("<ependyseis><mSpeed>fast</mSpeed></ependyseis>");
