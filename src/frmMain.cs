@@ -318,7 +318,7 @@ namespace sEpendyseis
             else
             {
                 driver = new InternetExplorerDriver();
-                driver.Manage().Timeouts().ImplicitWait.Add(new TimeSpan(0, 0, 50));
+                driver.Manage().Timeouts().ImplicitWait = new TimeSpan(0, 0, 50);
             }
 
             // Short waits allow 30 seconds. waitMore allows 180 seconds and is used for grids the
@@ -712,9 +712,8 @@ namespace sEpendyseis
             var script = "";
 
             // The fill waits until the grid shows more than one button, which marks it as fully
-            // loaded. If #dataTable is not there yet, FirstOrDefault yields null and the wait
-            // throws instead of polling.
-            waitMore.Until(d => { return d.FindElements(By.Id("dataTable")).FirstOrDefault().FindElements(By.TagName("button")).Count > 1; });
+            // loaded. While #dataTable is not there yet, the wait keeps polling.
+            waitMore.Until(d => { return d.FindElements(By.Id("dataTable")).FirstOrDefault()?.FindElements(By.TagName("button")).Count > 1; });
 
             var isEmpty = true;
 
@@ -1073,8 +1072,7 @@ namespace sEpendyseis
         }
 
         /// <summary>
-        /// Edits the existing row with the values of Step02.itm02b, not a section of its own, so
-        /// itm02b must be non-null whenever itm02g is set.
+        /// Edits the existing row with the values of Step02.itm02g.
         /// </summary>
         private void FillStep02Itm02g(ependyseis m_pre)
         {
@@ -1088,31 +1086,31 @@ namespace sEpendyseis
 
             IWebElement el = wait.Until(d => { return d.FindElement(By.ClassName("CI_Municipality_Code")); });
 
-            script = setValueOfElement("#editTable .CI_Municipality_Code select", m_pre.Step02.itm02b.erot02b_1_CI_Municipality_Code);
+            script = setValueOfElement("#editTable .CI_Municipality_Code select", m_pre.Step02.itm02g.erot02g_1_CI_Municipality_Code);
             js.ExecuteScript(script);
 
-            script = setValueOfElement("#editTable .CI_Address input", m_pre.Step02.itm02b.erot02b_2_CI_Address);
+            script = setValueOfElement("#editTable .CI_Address input", m_pre.Step02.itm02g.erot02g_2_CI_Address);
             js.ExecuteScript(script);
 
-            script = setValueOfElement("#editTable .CN_Location input", m_pre.Step02.itm02b.erot02b_3_CN_Location);
+            script = setValueOfElement("#editTable .CN_Location input", m_pre.Step02.itm02g.erot02g_3_CN_Location);
             js.ExecuteScript(script);
 
-            script = setValueOfElement("#editTable .CI_PostCode input", m_pre.Step02.itm02b.erot02b_4_CI_PostCode);
-            js.ExecuteScript(script);
-
-
-            script = setValueOfElement("#editTable .CI_Phone_1 input", m_pre.Step02.itm02b.erot02b_5_CI_Phone_1);
-            js.ExecuteScript(script);
-
-            script = setValueOfElement("#editTable .CI_Fax_1 input", m_pre.Step02.itm02b.erot02b_6_CI_Fax_1);
+            script = setValueOfElement("#editTable .CI_PostCode input", m_pre.Step02.itm02g.erot02g_4_CI_PostCode);
             js.ExecuteScript(script);
 
 
-            script = setValueOfElement("#editTable .CI_Other input", m_pre.Step02.itm02b.erot02b_7_CI_Other);
+            script = setValueOfElement("#editTable .CI_Phone_1 input", m_pre.Step02.itm02g.erot02g_5_CI_Phone_1);
+            js.ExecuteScript(script);
+
+            script = setValueOfElement("#editTable .CI_Fax_1 input", m_pre.Step02.itm02g.erot02g_6_CI_Fax_1);
             js.ExecuteScript(script);
 
 
-            script = setValueOfElement("#editTable .CI_Email_1 input", m_pre.Step02.itm02b.erot02b_8_CI_Email_1);
+            script = setValueOfElement("#editTable .CI_Other input", m_pre.Step02.itm02g.erot02g_7_CI_Other);
+            js.ExecuteScript(script);
+
+
+            script = setValueOfElement("#editTable .CI_Email_1 input", m_pre.Step02.itm02g.erot02g_8_CI_Email_1);
             js.ExecuteScript(script);
 
             mDelay(m_pre.mSpeed);
@@ -1356,9 +1354,9 @@ namespace sEpendyseis
 
             var script = "";
 
-            // The loop starts only once the add-new row holds a button. If addNewRow is missing,
-            // the wait throws instead of polling.
-            waitMore.Until(d => { return d.FindElements(By.Id("addNewRow")).FirstOrDefault().FindElements(By.TagName("button")).Count > 0; });
+            // The loop starts only once the add-new row holds a button. While addNewRow is
+            // missing, the wait keeps polling.
+            waitMore.Until(d => { return d.FindElements(By.Id("addNewRow")).FirstOrDefault()?.FindElements(By.TagName("button")).Count > 0; });
 
             foreach (var row in m_pre.Step05)
             {
@@ -1429,7 +1427,7 @@ namespace sEpendyseis
             mDelay(m_pre.mSpeed);
             var script = "";
 
-            waitMore.Until(d => { return d.FindElements(By.Id("dataTable")).FirstOrDefault().FindElements(By.TagName("button")).Count > 0; });
+            waitMore.Until(d => { return d.FindElements(By.Id("dataTable")).FirstOrDefault()?.FindElements(By.TagName("button")).Count > 0; });
 
 
 
@@ -1482,7 +1480,7 @@ namespace sEpendyseis
             mDelay(m_pre.mSpeed);
             var script = "";
 
-            waitMore.Until(d => { return d.FindElements(By.Id("dataTable")).FirstOrDefault().FindElements(By.TagName("button")).Count > 0; });
+            waitMore.Until(d => { return d.FindElements(By.Id("dataTable")).FirstOrDefault()?.FindElements(By.TagName("button")).Count > 0; });
 
 
 

@@ -443,7 +443,7 @@ namespace sEpendyseis {
 
 		private ependyseisStep02Itm02f itm02fField;
 
-		private string itm02gField;
+		private ependyseisStep02Itm02g itm02gField;
 
 		private ependyseisStep02Itm02h itm02hField;
 
@@ -501,7 +501,7 @@ namespace sEpendyseis {
 			}
 		}
 
-		public string itm02g {
+		public ependyseisStep02Itm02g itm02g {
 			get {
 				return this.itm02gField;
 			}
@@ -1230,6 +1230,100 @@ namespace sEpendyseis {
 			}
 			set {
 				this.erot02f_14_CI_Email_1Field = value;
+			}
+		}
+	}
+
+	[System.SerializableAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+	public partial class ependyseisStep02Itm02g {
+
+		private string erot02g_1_CI_Municipality_CodeField;
+
+		private string erot02g_2_CI_AddressField;
+
+		private string erot02g_3_CN_LocationField;
+
+		private string erot02g_4_CI_PostCodeField;
+
+		private string erot02g_5_CI_Phone_1Field;
+
+		private string erot02g_6_CI_Fax_1Field;
+
+		private string erot02g_7_CI_OtherField;
+
+		private string erot02g_8_CI_Email_1Field;
+
+		public string erot02g_1_CI_Municipality_Code {
+			get {
+				return this.erot02g_1_CI_Municipality_CodeField;
+			}
+			set {
+				this.erot02g_1_CI_Municipality_CodeField = value;
+			}
+		}
+
+		public string erot02g_2_CI_Address {
+			get {
+				return this.erot02g_2_CI_AddressField;
+			}
+			set {
+				this.erot02g_2_CI_AddressField = value;
+			}
+		}
+
+		public string erot02g_3_CN_Location {
+			get {
+				return this.erot02g_3_CN_LocationField;
+			}
+			set {
+				this.erot02g_3_CN_LocationField = value;
+			}
+		}
+
+		public string erot02g_4_CI_PostCode {
+			get {
+				return this.erot02g_4_CI_PostCodeField;
+			}
+			set {
+				this.erot02g_4_CI_PostCodeField = value;
+			}
+		}
+
+		public string erot02g_5_CI_Phone_1 {
+			get {
+				return this.erot02g_5_CI_Phone_1Field;
+			}
+			set {
+				this.erot02g_5_CI_Phone_1Field = value;
+			}
+		}
+
+		public string erot02g_6_CI_Fax_1 {
+			get {
+				return this.erot02g_6_CI_Fax_1Field;
+			}
+			set {
+				this.erot02g_6_CI_Fax_1Field = value;
+			}
+		}
+
+		public string erot02g_7_CI_Other {
+			get {
+				return this.erot02g_7_CI_OtherField;
+			}
+			set {
+				this.erot02g_7_CI_OtherField = value;
+			}
+		}
+
+		public string erot02g_8_CI_Email_1 {
+			get {
+				return this.erot02g_8_CI_Email_1Field;
+			}
+			set {
+				this.erot02g_8_CI_Email_1Field = value;
 			}
 		}
 	}

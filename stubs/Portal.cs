@@ -2,7 +2,8 @@
 // only what sEpendyseis walks: login, the call list, the submissions list, a submission, and its edit
 // mode (edit.html). It keeps every saved row per submission, section, tab and sub-tab, shows the rows
 // back in the grids, and prints all it holds as text at /mis/data.
-// Start: mono Portal.exe [port], default 8765; the program finds it through mUrl in sample.xml.
+// Start: mono Portal.exe [port] [delay], default 8765; the program finds it through mUrl in sample.xml.
+// With a delay (ms), a grid shows up that long after its tab is opened, as when the real portal loads it.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -21,10 +22,11 @@ namespace Portal
         readonly HttpListener listener = new HttpListener();
         readonly HashSet<string> sessions = new HashSet<string>();
         readonly Dictionary<string, List<Dictionary<string, string>>> store = new Dictionary<string, List<Dictionary<string, string>>>();
+        public int GridDelay;
 
         static void Main(string[] args)
         {
-            new Server(args.Length > 0 ? int.Parse(args[0]) : 8765);
+            new Server(args.Length > 0 ? int.Parse(args[0]) : 8765) { GridDelay = args.Length > 1 ? int.Parse(args[1]) : 0 };
             Thread.Sleep(Timeout.Infinite);
         }
 
@@ -109,7 +111,7 @@ namespace Portal
                 var prefix = query["id"] + "/";
                 var rows = store.Where(k => k.Key.StartsWith(prefix)).ToDictionary(k => k.Key.Substring(prefix.Length), k => k.Value);
                 var html = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "edit.html"));
-                Send(c, "text/html", html.Replace("%SUB%", query["id"]).Replace("%DATA%", new JavaScriptSerializer().Serialize(rows)));
+                Send(c, "text/html", html.Replace("%SUB%", query["id"]).Replace("%DELAY%", GridDelay.ToString()).Replace("%DATA%", new JavaScriptSerializer().Serialize(rows)));
             }
             else if (path == "/mis/save" && c.Request.HttpMethod == "POST")
             {

@@ -103,7 +103,7 @@ namespace sEpendyseis.Tests
             AssertRow(result, "1/2/5/1 #0", step.Element("itm02d"));
             AssertRow(result, "1/2/6/0 #0", step.Element("itm02e"));
             AssertRow(result, "1/2/7/0 #0", step.Element("itm02f"));
-            AssertRow(result, "1/2/8/0 #0", step.Element("itm02b"));
+            AssertRow(result, "1/2/8/0 #0", step.Element("itm02g"));
             AssertRow(result, "1/2/9/0 #0", step.Element("itm02h"));
             Assert.Equal(10, result.Rows.Count);
         }
@@ -153,6 +153,24 @@ namespace sEpendyseis.Tests
             var result = Fill("Step07");
             AssertRow(result, "1/7/2/0 #0", Shipped.Element("Step07").Element("itm07"));
             Assert.Single(result.Rows);
+        }
+
+        // A grid that shows up only after the first poll of its wait is waited for.
+        [Fact]
+        public void WaitsForGridsThatShowUpLate()
+        {
+            using (new Portal.Server(Port) { GridDelay = 900 })
+            {
+                var sample = Sample("Step02", "Step05", "Step06", "Step07");
+                sample.Element("mSpeed").Value = "300";
+                sample.Element("Step02").Elements().Where(e => e.Name.LocalName != "itm02b").Remove();
+                var result = Fill(sample);
+                AssertRow(result, "1/2/3/0 #0", Shipped.Element("Step02").Element("itm02b"));
+                AssertRow(result, "1/5/2/0 #1", Shipped.Element("Step05").Elements("itm05").Last());
+                AssertRow(result, "1/6/2/1 #0", Shipped.Element("Step06").Element("itm06").Element("piges"));
+                AssertRow(result, "1/7/2/0 #0", Shipped.Element("Step07").Element("itm07"));
+                Assert.Equal(6, result.Rows.Count);
+            }
         }
 
         // Where a tab holds at most one row, a second run edits that row instead of adding another; the
