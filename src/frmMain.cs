@@ -755,7 +755,7 @@ namespace sEpendyseis
 
             // The selGen element appears only when the edit form is open, so waiting for it
             // ensures the fields below exist.
-            IWebElement wt = waitMore.Until(d => { return d.FindElement(By.Id("selGen")); });
+            waitMore.Until(d => { return d.FindElement(By.Id("selGen")); });
 
             mDelay(2 * m_pre.mSpeed);
 
@@ -831,7 +831,7 @@ namespace sEpendyseis
                 js.ExecuteScript(script);
             }
 
-            IWebElement wt2 = waitMore.Until(d => { return d.FindElement(By.Id("selGen")); });
+            waitMore.Until(d => { return d.FindElement(By.Id("selGen")); });
             script = setValueOfElement("#editTable .KadEnumID select", m_pre.Step02.itm02c.erot02c_1_KadEnumID);
             js.ExecuteScript(script);
 
@@ -903,7 +903,7 @@ namespace sEpendyseis
             script = clickElement("#dataTable tbody button");
             js.ExecuteScript(script);
 
-            IWebElement el = waitMore.Until(d => { return d.FindElement(By.TagName("select")); });
+            waitMore.Until(d => { return d.FindElement(By.TagName("select")); });
 
 
             script = setValueOfElement("#editTable .IntVal1 select", m_pre.Step02.itm02d.erot02d_1_IntVal1);
@@ -1084,7 +1084,7 @@ namespace sEpendyseis
             script = clickElement("#dataTable .edit-button button");
             js.ExecuteScript(script);
 
-            IWebElement el = wait.Until(d => { return d.FindElement(By.ClassName("CI_Municipality_Code")); });
+            wait.Until(d => { return d.FindElement(By.ClassName("CI_Municipality_Code")); });
 
             script = setValueOfElement("#editTable .CI_Municipality_Code select", m_pre.Step02.itm02g.erot02g_1_CI_Municipality_Code);
             js.ExecuteScript(script);
