@@ -849,12 +849,12 @@ namespace sEpendyseis
                 script = clickElement("#step23_uwtContainertd1");
                 js.ExecuteScript(script);
 
-                int inn = 0;
+                int index = 0;
                 foreach (var row in m_pre.Step02.itm02c.kad_loipon_drast)
                 {
                     // The pause before every row after the first gives the previous save time to
                     // finish before the next add-new.
-                    if (inn > 0)
+                    if (index > 0)
                     {
                         mDelay(10 * m_pre.mSpeed);
                     }
@@ -862,7 +862,7 @@ namespace sEpendyseis
 
                     // A row is added only while the table has more rows than the current index.
                     // Entries beyond that are skipped without logging.
-                    if (allRows.Count() > inn)
+                    if (allRows.Count() > index)
                     {
                         script = clickElement(".addnew-button button");
                         js.ExecuteScript(script);
@@ -879,7 +879,7 @@ namespace sEpendyseis
                         js.ExecuteScript(script);
                     }
 
-                    inn++;
+                    index++;
                 }
             }
             #endregion
